@@ -1,0 +1,11 @@
+using System;
+using UnityScript.Lang;
+
+[Serializable]
+public enum EnumBattleLine
+{
+    front,
+    center,
+    back,
+    hacker
+}

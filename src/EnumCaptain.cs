@@ -1,0 +1,16 @@
+using System;
+using UnityScript.Lang;
+
+[Serializable]
+public enum EnumCaptain
+{
+    landford,
+    claus,
+    kalya,
+    alpha,
+    dlinia,
+    omega,
+    bork,
+    lethal,
+    zark
+}

@@ -1,0 +1,9 @@
+using System;
+using UnityScript.Lang;
+
+[Serializable]
+public enum EnumLanguage
+{
+    englishUS,
+    portugueseBR
+}
