@@ -91,17 +91,23 @@ namespace UnityEngine
 				Frame();
 		}
 
-		// Clicks the first button, toggle or grid item with that text or style name; false when the frame showed none.
+		// Clicks the first button, toggle or grid item with that text or style name, then one more frame shows what it
+		// did; false when the frame showed none.
 		public static bool Click(string text)
 		{
 			GUI.click = text;
 			Frame();
-			return GUI.click == null;
+			bool taken = GUI.click == null;
+			GUI.click = null;
+			Frame();
+			return taken;
 		}
 
+		// Presses a key for one frame, then one more frame shows what it did.
 		public static void Key(KeyCode key)
 		{
 			Input.down.Add(key);
+			Frame();
 			Frame();
 		}
 

@@ -1,21 +1,65 @@
+using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 // The player loop is one for the whole program: the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Starts each test on an empty level, with PlayerPrefs in a file of the tests' own.
+// Starts the example's levels with PlayerPrefs in a file of the tests' own, and reads the screen.
 static class Game
 {
+	static readonly string prefs = Path.Combine(Path.GetTempPath(), "battleray-tests-prefs.txt");
+
 	public static void Empty()
 	{
-		string prefs = Path.Combine(Path.GetTempPath(), "battleray-tests-prefs.txt");
-		File.Delete(prefs);
+		Start("Empty");
+	}
+
+	// A new start of the program at that level; keepPrefs keeps what the last run saved.
+	public static void Start(string level, bool keepPrefs = false)
+	{
+		if (!keepPrefs)
+			File.Delete(prefs);
 		PlayerPrefs.Open(prefs);
 		PlayerLoop.exceptions.Clear();
+		Levels.Register();
 		PlayerLoop.RegisterLevel("Empty", () => { });
-		PlayerLoop.Start("Empty");
+		PlayerLoop.Start(level);
+		PlayerLoop.Frame();
+	}
+
+	public static void Click(string text)
+	{
+		Assert.True(PlayerLoop.Click(text), "nothing to click is called " + text + ": " + string.Join(" | ", PlayerLoop.Screen()));
+	}
+
+	public static bool Shows(string text)
+	{
+		return PlayerLoop.Screen().Any(line => line.Contains("\"" + text + "\""));
+	}
+
+	public static T Find<T>(string name) where T : Component
+	{
+		return GameObject.Find(name).GetComponent<T>();
+	}
+
+	// What the scripts print while the action runs.
+	public static string Printed(Action action)
+	{
+		TextWriter console = Console.Out;
+		StringWriter output = new StringWriter();
+		Console.SetOut(output);
+		try
+		{
+			action();
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return output.ToString();
 	}
 
 	// The _System object as its prefab holds it.

@@ -31,13 +31,13 @@ public class GUIStartButton : MonoBehaviour
 		{
 			instance = GameObject.Find("_System");
 			(instance.GetComponent(typeof(SysData)) as SysData).SystemRestart();
-			sound = GameObject.Find("Sound").GetComponent(typeof(AudioSource)) as AudioSource;
 		}
 		catch(System.Exception)	
 		{
 			instance = Instantiate(system,new Vector3(0,.78f,0),Quaternion.identity) as GameObject;
 			instance.name = "_System";
 		}				
+		sound = GameObject.Find("Sound").GetComponent(typeof(AudioSource)) as AudioSource;
 		
 		xDelta = Screen.width * -.09f;
 		resume = false;
