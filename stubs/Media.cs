@@ -131,8 +131,11 @@ namespace UnityEngine
 	public sealed class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1;
 		public bool mute;
+		float level = 1;
+
+		// Kept within 0 and 1, as Unity does.
+		public float volume { get { return level; } set { level = value < 0 ? 0 : value > 1 ? 1 : value; } }
 		public bool isPlaying { get; private set; }
 
 		public void Play() { isPlaying = true; }

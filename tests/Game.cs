@@ -30,6 +30,21 @@ static class Game
 		PlayerLoop.Frame();
 	}
 
+	// A skirmish battle of that captain, from the title screen, up to the first round's fight; the enemy's AI can be
+	// turned off for the rules.
+	public static SceneData Battle(EnumCaptain captain, bool enemyAI = true)
+	{
+		Start("StartLogo");
+		SysData sysData = Find<SysData>("_System");
+		sysData.SetIsSkirmish(true);
+		sysData.SetCaptain(captain, true);
+		Application.LoadLevel("Battlefield");
+		PlayerLoop.Wait(7.7f);
+		Assert.Equal(EnumGameStatus.battle, sysData.GetGameStatus());
+		Find<AIEnemy>("_SceneData").enabled = enemyAI;
+		return Find<SceneData>("_SceneData");
+	}
+
 	public static void Click(string text)
 	{
 		Assert.True(PlayerLoop.Click(text), "nothing to click is called " + text + ": " + string.Join(" | ", PlayerLoop.Screen()));
