@@ -7,6 +7,7 @@ public static class Levels
 	public static void Register()
 	{
 		PlayerLoop.RegisterLevel("StartLogo", StartLogo);
+		PlayerLoop.RegisterLevel("HQOpening", HQOpening);
 		PlayerLoop.RegisterLevel("MenuScreen", MenuScreen);
 		PlayerLoop.RegisterLevel("Battlefield", Battlefield);
 		PlayerLoop.RegisterLevel("GUITest", GUITest);
@@ -40,6 +41,13 @@ public static class Levels
 		selectCaptain.skin = Skin("SelectCaptainSkin");
 		selectCaptain.skinFull = Skin("SelectCaptainFullSkin");
 		menu.AddComponent<GUIEnemyList>().skin = Skin("EnemyListSkin");
+		menu.AddComponent<GUIBattleResult>().skin = Skin("EnemyListSkin");
+		Sound();
+	}
+
+	static void HQOpening()
+	{
+		new GameObject("HQ").AddComponent<GUIHQOpening>().skin = Skin("MenuSkin");
 		Sound();
 	}
 
