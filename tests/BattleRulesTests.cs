@@ -185,12 +185,12 @@ public class BattleRulesTests
 		SceneData sceneData = Game.Battle(EnumCaptain.landford, enemyAI: false);
 		GUIRound guiRound = Game.Find<GUIRound>("RoundScreen");
 		SysData sysData = Game.Find<SysData>("_System");
-		EndRound(true);
+		Game.EndRound(true);
 		Assert.Same(guiRound.winTex, guiRound.winRound1.texture);
-		EndRound(false);
+		Game.EndRound(false);
 		Assert.Same(guiRound.loseTex, guiRound.winRound2.texture);
 		Assert.Equal(EnumGameStatus.battle, sysData.GetGameStatus());
-		EndRound(true);
+		Game.EndRound(true);
 		Assert.Same(guiRound.winTex, guiRound.winRound3.texture);
 		Assert.True(sysData.IsWinner());
 		Assert.Equal("MenuScreen", Application.loadedLevelName);
@@ -201,8 +201,8 @@ public class BattleRulesTests
 	{
 		SceneData sceneData = Game.Battle(EnumCaptain.landford, enemyAI: false);
 		SysData sysData = Game.Find<SysData>("_System");
-		EndRound(false);
-		EndRound(false);
+		Game.EndRound(false);
+		Game.EndRound(false);
 		Assert.False(sysData.IsWinner());
 		Assert.Equal(EnumGameStatus.battleOver, sysData.GetGameStatus());
 		Assert.Equal("MenuScreen", Application.loadedLevelName);
@@ -226,16 +226,5 @@ public class BattleRulesTests
 		while (sceneData.GetTimeBattle() > 0)
 			PlayerLoop.Frame();
 		Assert.Same(guiRound.loseTex, guiRound.winRound2.texture);
-	}
-
-	// One side collects all the shadow data; then the next round's fight, or the battle's end.
-	static void EndRound(bool playerWins)
-	{
-		GUIBattlePainel gbp = Game.Find<GUIBattlePainel>("_SceneData");
-		if (playerWins)
-			gbp.SetCurHackPlayer(1);
-		else
-			gbp.SetCurHackEnemy(1);
-		PlayerLoop.Wait(1.1f + 2 + 4.6f);
 	}
 }

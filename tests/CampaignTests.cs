@@ -31,11 +31,7 @@ public class CampaignTests
 	[Fact]
 	public void ASavedCampaignAsksFirstAndSkipLeavesTheStory()
 	{
-		Game.Start("Empty");
-		PlayerPrefs.SetInt("saveLevel", 3);
-		PlayerPrefs.SetString("saveCaptain", "bork");
-		Game.Start("StartLogo", keepPrefs: true);
-		Game.Click("empty");
+		SavedCampaign("bork", 3);
 		Assert.True(Game.Shows("RESUME"));
 		Game.Click("CAMPAING");
 		Assert.True(Game.Shows("ALERT!"));
@@ -100,11 +96,7 @@ public class CampaignTests
 	[Fact]
 	public void WinningTheLastStageTellsTheCaptainsEndingThenTheTitleHasNoCampaignSaved()
 	{
-		Game.Start("Empty");
-		PlayerPrefs.SetInt("saveLevel", 8);
-		PlayerPrefs.SetString("saveCaptain", "landford");
-		Game.Start("StartLogo", keepPrefs: true);
-		Game.Click("empty");
+		SavedCampaign("landford", 8);
 		Game.Click("RESUME");
 		PlayerLoop.Wait(2.1f + 1.1f);
 		Assert.True(Game.Shows("STAGE 9"));
@@ -153,18 +145,21 @@ public class CampaignTests
 		Game.Find<AIEnemy>("_SceneData").enabled = false;
 	}
 
+	// The title's menu of a new start, with a campaign saved at that stage.
+	static void SavedCampaign(string captain, int stage)
+	{
+		Game.Start("Empty");
+		PlayerPrefs.SetInt("saveLevel", stage);
+		PlayerPrefs.SetString("saveCaptain", captain);
+		Game.Start("StartLogo", keepPrefs: true);
+		Game.Click("empty");
+	}
+
 	// Two rounds to one side, up to the level that follows the battle.
 	static void EndBattle(bool playerWins)
 	{
-		for (int round = 0; round < 2; round++)
-		{
-			GUIBattlePainel gbp = Game.Find<GUIBattlePainel>("_SceneData");
-			if (playerWins)
-				gbp.SetCurHackPlayer(1);
-			else
-				gbp.SetCurHackEnemy(1);
-			PlayerLoop.Wait(1.1f + 2 + 4.6f);
-		}
+		Game.EndRound(playerWins);
+		Game.EndRound(playerWins);
 		PlayerLoop.Frame();
 	}
 

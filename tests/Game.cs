@@ -45,6 +45,17 @@ static class Game
 		return Find<SceneData>("_SceneData");
 	}
 
+	// One side collects all the shadow data; then the next round's fight, or the battle's end.
+	public static void EndRound(bool playerWins)
+	{
+		GUIBattlePainel gbp = Find<GUIBattlePainel>("_SceneData");
+		if (playerWins)
+			gbp.SetCurHackPlayer(1);
+		else
+			gbp.SetCurHackEnemy(1);
+		PlayerLoop.Wait(1.1f + 2 + 4.6f);
+	}
+
 	public static void Click(string text)
 	{
 		Assert.True(PlayerLoop.Click(text), "nothing to click is called " + text + ": " + string.Join(" | ", PlayerLoop.Screen()));
