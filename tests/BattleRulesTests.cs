@@ -197,6 +197,22 @@ public class BattleRulesTests
 	}
 
 	[Fact]
+	public void RoundThreesIntroPlacesAndMovesTheThirdDigit()
+	{
+		Game.Battle(EnumCaptain.landford, enemyAI: false);
+		GUIRound guiRound = Game.Find<GUIRound>("RoundScreen");
+		Game.EndRound(true);
+		while (guiRound.fight.gameObject.activeSelf)
+			PlayerLoop.Frame();
+		Game.Find<GUIBattlePainel>("_SceneData").SetCurHackEnemy(1);
+		while (!guiRound.fight.gameObject.activeSelf)
+			PlayerLoop.Frame();
+		Assert.Equal(0.825f + 0.825f, guiRound.num3.position.y, 3);
+		PlayerLoop.Wait(2.4f);
+		Assert.Equal(0.825f + 0.825f + 7, guiRound.num3.position.y, 3);
+	}
+
+	[Fact]
 	public void TwoRoundsLostLoseTheBattle()
 	{
 		SceneData sceneData = Game.Battle(EnumCaptain.landford, enemyAI: false);

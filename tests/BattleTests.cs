@@ -121,6 +121,11 @@ public class BattleTests
 		Game.Click("E.M.P.");
 		Assert.Equal(0.49f, gbp.GetCurHackEnemy(), 3);
 		Assert.Equal(0, sysData.GetCrystalBlue());
+
+		second.GotHit(1000, true);
+		Assert.Same(first, gbp.SearchTarget("medkit"));
+		first.GotHit(1000, true);
+		Assert.Contains(gbp.SearchTarget("recover"), new[] { first, second });
 	}
 
 	[Fact]

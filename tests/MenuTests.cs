@@ -59,8 +59,21 @@ public class MenuTests
 		Game.Click("ButtonOption");
 		Game.Click("MUSIC ON");
 		Assert.False(music.isPlaying);
+		// A battle changes the track while the music is off.
+		Game.Click("BACK");
+		Game.Click("SKIRMISH");
+		PlayerLoop.Wait(2.5f);
+		Game.Click("START");
+		PlayerLoop.Wait(4.1f + 7.7f);
+		PlayerLoop.Key(KeyCode.Escape);
+		Game.Click("MAIN MENU");
+		PlayerLoop.Wait(2.1f);
+		Game.Click("empty");
+		Game.Click("ButtonOption");
 		Game.Click("MUSIC ON");
 		Assert.True(music.isPlaying);
+		Assert.False(music.mute);
+		Assert.Equal(1, music.volume);
 	}
 
 	[Fact]

@@ -309,7 +309,8 @@ public class GUIBattlePainel : MonoBehaviour{
 			}catch(System.Exception e){
 				print("EMP FX: "+e);
 			}
-			}
+			}else
+				yield break;
 		}else{
 			if(curHackPlayer>0.01f){
 			curHackPlayer = curHackPlayer - 0.01f;
@@ -355,10 +356,10 @@ public class GUIBattlePainel : MonoBehaviour{
 	
 	public UnitAI SearchTarget(string button){
 		int auxt = 0;
-		List<UnitAI> arrayU = new List<UnitAI>(GameObject.Find("PoolUnitPlayer").GetComponentsInChildren<UnitAI>());
+		List<UnitAI> arrayU = new List<UnitAI>();
 		List<UnitAI> allPainelW = new List<UnitAI>();
 		
-		foreach (UnitAI u in arrayU.ToArray()){
+		foreach (UnitAI u in GameObject.Find("PoolUnitPlayer").GetComponentsInChildren<UnitAI>()){
 			if(u.GetUnitStatus() == EnumUnitStatus.attack){
 				auxt ++;
 				arrayU.Add(u);
@@ -386,7 +387,7 @@ public class GUIBattlePainel : MonoBehaviour{
 			}
 			else if(button == "remedy"){
 				foreach (UnitAI r in arrayU.ToArray()){
-					if(r.GetUnitStatus() == EnumUnitStatus.attack){
+					if(r.GetUnitStatus() == EnumUnitStatus.attack && !arrayU.Contains(r)){
 						auxt ++;
 						arrayU.Add(r);
 						print("TC1 = "+auxt);
@@ -476,7 +477,7 @@ public class GUIBattlePainel : MonoBehaviour{
 	
 	public void SetBackgroundColor(float g, float r, float b){
 		foreach (Renderer component in backgroundRenderers){
-			component.material.SetColor("_Color",new Color(r,b,g,1));
+			component.material.SetColor("_Color",new Color(r,g,b,1));
 		}
 	}
 	

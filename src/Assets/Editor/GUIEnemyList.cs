@@ -10,6 +10,7 @@ public class GUIEnemyList : MonoBehaviour
 	private float deltaX;
 	private string[] enemies;
 	private FadeInOut fade;
+	private bool once;
 	private bool pulse;
 	private bool ready;
 	private bool showMe;
@@ -49,7 +50,7 @@ public class GUIEnemyList : MonoBehaviour
 					GUI.Box(new Rect(num + num2, Screen.height * 0.5f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty, "FaceUnknow");
 				}
 			}
-			if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.85f, Screen.width * 0.2f, Screen.height * 0.1f), this.textData.GetText("StartBattle")))
+			if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.85f, Screen.width * 0.2f, Screen.height * 0.1f), this.textData.GetText("StartBattle")) && !this.once)
 			{
 				this.StartBattle();
 			}
@@ -57,6 +58,7 @@ public class GUIEnemyList : MonoBehaviour
 	}
 	public void StartBattle()
 	{
+		this.once = true;
 		this.StartCoroutine(this.sysData.LoadLevel("Battlefield"));
 	}
 	public IEnumerator DisplayOn(int num)

@@ -66,7 +66,7 @@ public class GUIRound : MonoBehaviour
 				this.num2.Translate(new Vector3(0f, 1f, 0f));
 				yield return new WaitForSeconds(0.05f);
 			}
-			this.num2.Translate(new Vector3(0f, 0.825f, 0f));
+			this.num3.Translate(new Vector3(0f, 0.825f, 0f));
 		}
 		this.fight.gameObject.SetActive(true);
 		yield return new WaitForSeconds(2f);
@@ -93,7 +93,7 @@ public class GUIRound : MonoBehaviour
 		{
 			for (int n = 0; n < 7; n++)
 			{
-				this.num2.Translate(new Vector3(0f, 1f, 0f));
+				this.num3.Translate(new Vector3(0f, 1f, 0f));
 				yield return new WaitForSeconds(0.05f);
 			}
 			this.num2.Translate(new Vector3(0f, 0.825f, 0f));

@@ -384,6 +384,8 @@ public class SysData : MonoBehaviour
     {
         if (b)
         {
+            this.audio.mute = false;
+            this.audio.volume = 1;
             if (!this.audio.isPlaying)
                 this.audio.Play();
             PlayerPrefs.SetInt("musicOn",1);
