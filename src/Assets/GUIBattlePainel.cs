@@ -387,7 +387,7 @@ public class GUIBattlePainel : MonoBehaviour{
 			}
 			else if(button == "remedy"){
 				foreach (UnitAI r in arrayU.ToArray()){
-					if(r.GetUnitStatus() == EnumUnitStatus.attack && !arrayU.Contains(r)){
+					if(r.GetUnitStatus() == EnumUnitStatus.attack){
 						auxt ++;
 						arrayU.Add(r);
 						print("TC1 = "+auxt);
