@@ -1,9 +1,7 @@
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class SysData : MonoBehaviour
@@ -28,7 +26,7 @@ public class SysData : MonoBehaviour
     public AudioClip[] backgroundMusics;
     public virtual void Awake()
     {
-        UnityEngine.Object.DontDestroyOnLoad(this.transform.gameObject);
+        UnityEngine.Object.DontDestroyOnLoad(this.gameObject);
         this.gameStatus = EnumGameStatus.loading;
         if (!PlayerPrefs.HasKey("soundOn"))
             this.SetIsSoundOn(true);
@@ -73,7 +71,6 @@ public class SysData : MonoBehaviour
     public virtual EnumLanguage GetLanguage()
     {
         EnumLanguage language;
-        language=new EnumLanguage();
         if (PlayerPrefs.HasKey("language"))
             language = ((EnumLanguage)System.Enum.Parse(typeof(EnumLanguage),PlayerPrefs.GetString("language")));
         else
@@ -88,11 +85,11 @@ public class SysData : MonoBehaviour
     {
         try
         {
-            return PlayerPrefs.GetInt("musicOn") == System.Convert.ToInt32(1);
+            return PlayerPrefs.GetInt("musicOn") == 1;
         }
         catch (Exception exception)
         {
-            UnityEngine.MonoBehaviour.print(exception);
+            print(exception);
         }
         return true;
     }
@@ -104,11 +101,11 @@ public class SysData : MonoBehaviour
     {
         try
         {
-            return PlayerPrefs.GetInt("soundOn") == System.Convert.ToInt32(1);
+            return PlayerPrefs.GetInt("soundOn") == 1;
         }
         catch (Exception exception)
         {
-            UnityEngine.MonoBehaviour.print(exception);
+            print(exception);
         }
         return true;
     }
@@ -123,56 +120,54 @@ public class SysData : MonoBehaviour
     public virtual IEnumerator LoadLevel(string level)
     {
         ((FadeInOut)this.GetComponent(typeof(FadeInOut))).FadeOut();
-        if (level == "MenuScreen" && System.Convert.ToInt32(this.musicCode) != 0)
-            this.StartCoroutine_Auto(this.MusicOff());
+        if (level == "MenuScreen" && this.musicCode != 0)
+            this.StartCoroutine(this.MusicOff());
         if (level == "SelectCaptain")
         {
             level = "MenuScreen";
             this.SetGameStatus(EnumGameStatus.menuScreen);
-            if (System.Convert.ToInt32(this.musicCode) != 0)
-                this.StartCoroutine_Auto(this.MusicOff());
+            if (this.musicCode != 0)
+                this.StartCoroutine(this.MusicOff());
         }
         if (level == "StartLogo")
         {
             if (!this.IsSkirmish() && this.GetStage() > 0)
                 this.SaveGame(true);
-            if (System.Convert.ToInt32(this.musicCode) != 0)
-                this.StartCoroutine_Auto(this.MusicOff());
+            if (this.musicCode != 0)
+                this.StartCoroutine(this.MusicOff());
         }
         if (level == "Battlefield")
-            this.StartCoroutine_Auto(this.MusicOff());
-        yield return new WaitForSeconds(System.Convert.ToSingle(2));
-        Application.LoadLevel(System.Convert.ToString(level));
+            this.StartCoroutine(this.MusicOff());
+        yield return new WaitForSeconds(2);
+        Application.LoadLevel(level);
         yield break;
     }
     public virtual void RandomEnemy()
     {
-        int enemyIndex=new int();
-        enemyIndex = UnityEngine.Random.Range(0,9);
-        UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("Enemy: ",enemyIndex.ToString()));
-        int choice = enemyIndex;
-        if (choice == 0)
+        int enemyIndex = UnityEngine.Random.Range(0,9);
+        print("Enemy: " + enemyIndex);
+        if (enemyIndex == 0)
             this.SetCaptain(EnumCaptain.landford,false);
         else
-            if (choice == 1)
+            if (enemyIndex == 1)
                 this.SetCaptain(EnumCaptain.kalya,false);
             else
-                if (choice == 2)
+                if (enemyIndex == 2)
                     this.SetCaptain(EnumCaptain.claus,false);
                 else
-                    if (choice == 3)
+                    if (enemyIndex == 3)
                         this.SetCaptain(EnumCaptain.lethal,false);
                     else
-                        if (choice == 4)
+                        if (enemyIndex == 4)
                             this.SetCaptain(EnumCaptain.bork,false);
                         else
-                            if (choice == 5)
+                            if (enemyIndex == 5)
                                 this.SetCaptain(EnumCaptain.zark,false);
                             else
-                                if (choice == 6)
+                                if (enemyIndex == 6)
                                     this.SetCaptain(EnumCaptain.omega,false);
                                 else
-                                    if (choice == 7)
+                                    if (enemyIndex == 7)
                                         this.SetCaptain(EnumCaptain.alpha,false);
                                     else
                                         this.SetCaptain(EnumCaptain.dlinia,false);
@@ -182,16 +177,14 @@ public class SysData : MonoBehaviour
         if (b)
         {
             PlayerPrefs.SetInt("saveLevel",this.stage);
-            PlayerPrefs.SetString("saveCaptain",System.Convert.ToString(this.captainPlayer));
-            UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Saved Game: Captain ",System.Convert.ToString(this.captainPlayer)),
-                        " Stage: "),
-                    this.stage.ToString()));
+            PlayerPrefs.SetString("saveCaptain",this.captainPlayer.ToString());
+            print("Saved Game: Captain " + this.captainPlayer + " Stage: " + this.stage);
         }
         else
         {
             PlayerPrefs.SetInt("saveLevel",0);
             PlayerPrefs.SetString("saveCaptain",string.Empty);
-            UnityEngine.MonoBehaviour.print("Saved Game: CLEAN");
+            print("Saved Game: CLEAN");
         }
     }
     public virtual void SetCaptain(EnumCaptain cp, bool isPlayer)
@@ -206,9 +199,7 @@ public class SysData : MonoBehaviour
                     this.factionPlayer = EnumFaction.zamorianEmpire;
                 else
                     this.factionPlayer = EnumFaction.machineLegion;
-            UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Player Faction: ",System.Convert.ToString(this.factionPlayer)),
-                        "Player Captain: "),
-                    System.Convert.ToString(this.captainPlayer)));
+            print("Player Faction: " + this.factionPlayer + "Player Captain: " + this.captainPlayer);
         }
         else
         {
@@ -220,14 +211,12 @@ public class SysData : MonoBehaviour
                     this.factionEnemy = EnumFaction.zamorianEmpire;
                 else
                     this.factionEnemy = EnumFaction.machineLegion;
-            UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Enemy Faction: ",System.Convert.ToString(this.factionEnemy)),
-                        "Enemy Captain: "),
-                    System.Convert.ToString(this.captainEnemy)));
+            print("Enemy Faction: " + this.factionEnemy + "Enemy Captain: " + this.captainEnemy);
         }
     }
     public virtual void SetCaptainEnemyList()
     {
-        this.captainEnemyList = ((EnumCaptain[])new UnityScript.Lang.Array(9).ToBuiltin(typeof(EnumCaptain)));
+        this.captainEnemyList = new EnumCaptain[9];
         if (this.captainPlayer == EnumCaptain.landford)
         {
             this.captainEnemyList[0] = EnumCaptain.alpha;
@@ -340,7 +329,7 @@ public class SysData : MonoBehaviour
     }
     public virtual void SetGameStatus(EnumGameStatus gs)
     {
-        UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("GameStatus: ",System.Convert.ToString(gs)));
+        print("GameStatus: " + gs);
         this.gameStatus = gs;
     }
     public virtual void SetCrystalRed(int i)
@@ -369,8 +358,8 @@ public class SysData : MonoBehaviour
     }
     public virtual void SetLanguage(EnumLanguage lg)
     {
-        PlayerPrefs.SetString("language",System.Convert.ToString(lg));
-        UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("Language: ",System.Convert.ToString(lg)));
+        PlayerPrefs.SetString("language",lg.ToString());
+        print("Language: " + lg);
     }
     public virtual void SetIsSoundOn(bool b)
     {
@@ -378,7 +367,7 @@ public class SysData : MonoBehaviour
             PlayerPrefs.SetInt("soundOn",1);
         else
             PlayerPrefs.SetInt("soundOn",0);
-        UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("Is Sound On: ",(object)b));
+        print("Is Sound On: " + b);
     }
     public virtual void SetIsMusicOn(bool b)
     {
@@ -396,7 +385,7 @@ public class SysData : MonoBehaviour
                 this.audio.Stop();
             PlayerPrefs.SetInt("musicOn",0);
         }
-        UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition("Is Music On: ",(object)b));
+        print("Is Music On: " + b);
     }
     public virtual IEnumerator MusicOn(int i)
     {
@@ -404,7 +393,7 @@ public class SysData : MonoBehaviour
             i = 0;
         if (i > 3)
             i = 3;
-        if (i == 0 && System.Convert.ToInt32(this.musicCode) == 0)
+        if (i == 0 && this.musicCode == 0)
             yield break;
         this.audio.clip = this.backgroundMusics[i];
         this.musicCode = i;
@@ -414,27 +403,19 @@ public class SysData : MonoBehaviour
             yield break;
         }
         this.audio.Play();
+        for (int counter = 0; counter <= 9; counter++)
         {
-            int counter = 0;
-            while (counter <= 9)
-            {
-                this.audio.volume = (this.audio.volume + 0.1f);
-                yield return new WaitForSeconds(System.Convert.ToSingle(0.1f));
-                counter += 1;
-            }
+            this.audio.volume += 0.1f;
+            yield return new WaitForSeconds(0.1f);
         }
         yield break;
     }
     public virtual IEnumerator MusicOff()
     {
+        for (int counter = 0; counter <= 9; counter++)
         {
-            int counter = 0;
-            while (counter <= 9)
-            {
-                this.audio.volume = (this.audio.volume - 0.1f);
-                yield return new WaitForSeconds(0.1f);
-                counter += 1;
-            }
+            this.audio.volume -= 0.1f;
+            yield return new WaitForSeconds(0.1f);
         }
         yield break;
     }
@@ -460,8 +441,5 @@ public class SysData : MonoBehaviour
         if (i > 8)
             i = 8;
         this.stage = i;
-    }
-    public virtual void Main()
-    {
     }
 }

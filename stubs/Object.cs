@@ -228,11 +228,6 @@ namespace UnityEngine
 			return PlayerLoop.Run(new Coroutine(this, routine));
 		}
 
-		public Coroutine StartCoroutine_Auto(System.Collections.IEnumerator routine)
-		{
-			return StartCoroutine(routine);
-		}
-
 		public static void print(object message)
 		{
 			Debug.Log(message);
