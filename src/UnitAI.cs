@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using System.Collections.Generic;
 
 [System.Serializable]
 public class UnitAI : MonoBehaviour {
@@ -174,10 +175,9 @@ public class UnitAI : MonoBehaviour {
 		UnitReset();
 		unitStatus = EnumUnitStatus.attack;
 		SetVisible(true);
-		GameObject go = null;
 		yield return null;
 		try {
-			go = (GameObject)poolTeleportIn.MakeGameObject(new Vector3(transform.position.x, 1, transform.position.z), Quaternion.Euler(270, 0, 0));
+			GameObject go = poolTeleportIn.MakeGameObject(new Vector3(transform.position.x, 1, transform.position.z), Quaternion.Euler(270, 0, 0));
 			go.particleSystem.Play();
 		}
 		catch(System.Exception e) {
@@ -187,10 +187,8 @@ public class UnitAI : MonoBehaviour {
 	}
 	
 	public virtual void Attack(bool b) {
-		var attackValue = 0;
-	
 		attackCooldown = attackDelay;
-		attackValue = baseAttack + modAttack + Random.Range(0, deltaAttack);
+		int attackValue = baseAttack + modAttack + Random.Range(0, deltaAttack);
 		if (attackValue <= 0) return;
 
 		if(battleLine == EnumBattleLine.hacker) {
@@ -233,14 +231,11 @@ public class UnitAI : MonoBehaviour {
 	}
 	
 	public virtual void DeactiveUnit () {
-		var isPlayer = false;
-		if(tag == "Player") isPlayer = true;
-		else isPlayer = false;
+		bool isPlayer = tag == "Player";
 		
 		hackerAction = 0;
 		
-		GameObject go = null;
-		go = poolTeleportIn.MakeGameObject(new Vector3(transform.position.x, 1, transform.position.z), Quaternion.Euler(270, 0, 0));
+		GameObject go = poolTeleportIn.MakeGameObject(new Vector3(transform.position.x, 1, transform.position.z), Quaternion.Euler(270, 0, 0));
 		go.particleSystem.Play();
 		sceneData.DeactiveUnit(unitCode, isPlayer);
 		UnitReset();
@@ -248,11 +243,9 @@ public class UnitAI : MonoBehaviour {
 		foreach(Transform child in myChildren) child.gameObject.SetActive(false);
 	}
 	
-	public virtual void GotHit (int damage, object isHostile) {
-		var damageDone = 0;
-
-		if (isHostile is bool && (bool)isHostile) {
-			damageDone = damage - (defense + modDefense);
+	public virtual void GotHit (int damage, bool isHostile) {
+		if (isHostile) {
+			int damageDone = damage - (defense + modDefense);
 			if (damageDone > resistence*0.1f) {
 				SetResistence(resistence - damageDone);
 			} else {
@@ -304,15 +297,13 @@ public class UnitAI : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator NanokitUnit (float power) {
-		var heal = 0;
-		heal = Mathf.RoundToInt(resistence + (maxResistence * power));
+		int heal = Mathf.RoundToInt(resistence + (maxResistence * power));
 		SetResistence(heal);
 		PlaySound("heal", 0.5f);
 		
-		GameObject go = null;
 		yield return null;
 		try{
-			go = (GameObject)poolNanokit.MakeGameObject(new Vector3(transform.position.x, 4, transform.position.z), Quaternion.identity);
+			GameObject go = poolNanokit.MakeGameObject(new Vector3(transform.position.x, 4, transform.position.z), Quaternion.identity);
 			go.particleSystem.Play();
 		} catch(System.Exception e) {
 			print("UnitAI: " + e);
@@ -348,10 +339,9 @@ public class UnitAI : MonoBehaviour {
 			SetResistence(Mathf.RoundToInt(maxResistence * 0.5f));
 			unitStatus = EnumUnitStatus.attack;
 			
-			GameObject go = null;
 			yield return null;
 			try{
-				go = (GameObject)poolRecover.MakeGameObject(new Vector3(transform.position.x, 4, transform.position.z), Quaternion.identity);
+				GameObject go = poolRecover.MakeGameObject(new Vector3(transform.position.x, 4, transform.position.z), Quaternion.identity);
 				go.particleSystem.Play();
 			} catch(System.Exception e) {
 				print("UnitAI: " + e);
@@ -360,11 +350,10 @@ public class UnitAI : MonoBehaviour {
 	}
 	
 	public virtual UnitAI SearchTarget (string side) {
-		var numTargets = 0;
-		var targetsArray = new UnityScript.Lang.Array ();
-		var nearTargets = new UnityScript.Lang.Array ();
+		int numTargets = 0;
+		List<UnitAI> targetsArray = new List<UnitAI>();
+		List<UnitAI> nearTargets = new List<UnitAI>();
 		
-		numTargets = 0;
 		if(side == "Opponent") {
 			if(tag == "Player") targets = GameObject.Find("PoolUnitEnemy").GetComponentsInChildren(typeof(UnitAI));
 			else if(tag == "Enemy") targets = GameObject.Find("PoolUnitPlayer").GetComponentsInChildren(typeof(UnitAI));
@@ -381,9 +370,9 @@ public class UnitAI : MonoBehaviour {
 				}
 		}
 		
-		foreach(UnitAI target in targets) if(target.GetUnitStatus() == EnumUnitStatus.attack) targetsArray.Push(target);
+		foreach(UnitAI target in targets) if(target.GetUnitStatus() == EnumUnitStatus.attack) targetsArray.Add(target);
 		
-		if(targetsArray.length > 0)
+		if(targetsArray.Count > 0)
 		 {	
 			UnitAI targetToReturn = null;
 			if(battleLine == EnumBattleLine.center) {
@@ -400,10 +389,10 @@ public class UnitAI : MonoBehaviour {
 				return (numTargets > 0) ? targetToReturn : null;
 			} else {
 				if(battleLine == EnumBattleLine.front) {
-					foreach(UnitAI ua in targets) if(ua.GetUnitStatus() == EnumUnitStatus.attack && ua.battleLine == EnumBattleLine.front) nearTargets.Push(ua);
-					if(nearTargets.length > 0) return nearTargets[Random.Range(0, nearTargets.length)] as UnitAI;
+					foreach(UnitAI ua in targets) if(ua.GetUnitStatus() == EnumUnitStatus.attack && ua.battleLine == EnumBattleLine.front) nearTargets.Add(ua);
+					if(nearTargets.Count > 0) return nearTargets[Random.Range(0, nearTargets.Count)];
 				} 
-				return targetsArray[Random.Range(0, targetsArray.length)] as UnitAI;
+				return targetsArray[Random.Range(0, targetsArray.Count)];
 			}
 		}
 		return null;
@@ -427,11 +416,7 @@ public class UnitAI : MonoBehaviour {
 	public virtual EnumUnitStatus GetUnitStatus () { return unitStatus; }
 	public virtual int GetUnitCode () { return unitCode; }
 	public virtual float GetResistenceLevel () {
-		var percHealth = 0.0f;
-		var baseHealth = maxResistence;
-		var resHealth = resistence;
-		percHealth = resHealth*1.0f/baseHealth*1.0f;
-		return percHealth;
+		return resistence*1.0f/maxResistence;
 	}
 	
 	public virtual UnitAI GetTarget () { return target; } 
