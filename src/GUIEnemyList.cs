@@ -18,36 +18,33 @@ public class GUIEnemyList : MonoBehaviour
 	private SysData sysData;
 	private TextData textData;
 	private string title;
-	public GUIEnemyList()
-	{
-	}
 	public void OnGUI()
 	{
 		GUI.skin = skin;
-		float num = Screen.width * 0.5f - Screen.height * 0.15f;
+		float left = Screen.width * 0.5f - Screen.height * 0.15f;
 		if (this.showMe)
 		{
 			this.deltaX = Screen.height * 0.35f * this.stage - Screen.height * 0.35f;
 			GUI.Box(new Rect(Screen.width * 0.3f, Screen.height * 0.025f, Screen.width * 0.4f, Screen.height * 0.075f), this.title, "BoxPlate");
-			GUI.Box(new Rect(num, Screen.height * 0.15f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty, "Face" + this.captainPlayer);
+			GUI.Box(new Rect(left, Screen.height * 0.15f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty, "Face" + this.captainPlayer);
 			for (int i = 0; i < 9; i++)
 			{
-				float num2 = (float)i * Screen.height * 0.35f - this.deltaX;
-				if ((float)i == this.stage - 1f && this.pulse)
+				float offset = i * Screen.height * 0.35f - this.deltaX;
+				if (i == this.stage - 1f && this.pulse)
 				{
-					GUI.Box(new Rect(num + num2, Screen.height * 0.5f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty, this.enemies[i]);
+					GUI.Box(new Rect(left + offset, Screen.height * 0.5f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty, this.enemies[i]);
 				}
-				if ((float)i < this.stage - 1f)
+				if (i < this.stage - 1f)
 				{
-					GUI.Box(new Rect(num + num2, Screen.height * 0.5f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty, this.enemies[i]);
+					GUI.Box(new Rect(left + offset, Screen.height * 0.5f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty, this.enemies[i]);
 				}
-				if ((float)i < this.stage - 1f)
+				if (i < this.stage - 1f)
 				{
-					GUI.Box(new Rect(num + num2, Screen.height * 0.5f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty);
+					GUI.Box(new Rect(left + offset, Screen.height * 0.5f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty);
 				}
-				if ((float)i > this.stage - 1f)
+				if (i > this.stage - 1f)
 				{
-					GUI.Box(new Rect(num + num2, Screen.height * 0.5f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty, "FaceUnknow");
+					GUI.Box(new Rect(left + offset, Screen.height * 0.5f, Screen.height * 0.3f, Screen.height * 0.3f), string.Empty, "FaceUnknow");
 				}
 			}
 			if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.85f, Screen.width * 0.2f, Screen.height * 0.1f), this.textData.GetText("StartBattle")) && !this.once)
@@ -61,45 +58,41 @@ public class GUIEnemyList : MonoBehaviour
 		this.once = true;
 		this.StartCoroutine(this.sysData.LoadLevel("Battlefield"));
 	}
-	public IEnumerator DisplayOn(int num)
+	public IEnumerator DisplayOn(int stageNumber)
 	{
-		float numf = 0f;
 		this.enemies = new string[9];
-		num++;
-		numf = (float)num;
+		stageNumber++;
+		float target = stageNumber;
 		this.sysData = (SysData)GameObject.Find("_System").GetComponent(typeof(SysData));
 		this.textData = (TextData)this.sysData.GetComponent(typeof(TextData));
 		this.fade = (FadeInOut)this.sysData.GetComponent(typeof(FadeInOut));
-		this.title = this.textData.GetText("stage") + num;
+		this.title = this.textData.GetText("stage") + stageNumber;
 		this.captainPlayer = this.sysData.GetCaptainEnemyList(8).ToString().ToUpperInvariant();
-		int num2 = 0;
 		EnumCaptain[] captainEnemyList = this.sysData.GetCaptainEnemyList();
-		for (int j = 0; j < captainEnemyList.Length; j++)
+		for (int i = 0; i < captainEnemyList.Length; i++)
 		{
-			EnumCaptain enumCaptain = captainEnemyList[j];
-			this.enemies[num2] = "Face" + enumCaptain.ToString().ToUpperInvariant();
-			if (num2 >= 6)
+			this.enemies[i] = "Face" + captainEnemyList[i].ToString().ToUpperInvariant();
+			if (i >= 6)
 			{
-				this.enemies[num2] = "FaceGuardian";
-				if (num2 == 8)
+				this.enemies[i] = "FaceGuardian";
+				if (i == 8)
 				{
-					this.enemies[num2] = "FaceBoss";
+					this.enemies[i] = "FaceBoss";
 				}
 			}
-			num2++;
 		}
 		this.showMe = true;
 		this.pulse = true;
 		this.ready = false;
 		this.fade.FadeIn();
-		this.stage = numf - 1f;
-		while (this.stage < numf)
+		this.stage = target - 1f;
+		while (this.stage < target)
 		{
 			yield return new WaitForSeconds(0.01f);
 			this.stage += 0.01f;
-			if (this.stage >= numf)
+			if (this.stage >= target)
 			{
-				this.stage = numf;
+				this.stage = target;
 				this.ready = true;
 			}
 		}
@@ -119,8 +112,5 @@ public class GUIEnemyList : MonoBehaviour
 			}
 		}
 		yield break;
-	}
-	public void Main()
-	{
 	}
 }

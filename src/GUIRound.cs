@@ -17,9 +17,6 @@ public class GUIRound : MonoBehaviour
 	public Texture2D winTex;
 	public Texture2D loseTex;
 	private int round;
-	public GUIRound()
-	{
-	}
 	public void Start()
 	{
 		this.fight.gameObject.SetActive(false);
@@ -52,7 +49,7 @@ public class GUIRound : MonoBehaviour
 		}
 		else if (round == 2)
 		{
-			for (int j = 0; j < 7; j++)
+			for (int i = 0; i < 7; i++)
 			{
 				this.num1.Translate(new Vector3(0f, 1f, 0f));
 				yield return new WaitForSeconds(0.05f);
@@ -61,7 +58,7 @@ public class GUIRound : MonoBehaviour
 		}
 		else
 		{
-			for (int k = 0; k < 7; k++)
+			for (int i = 0; i < 7; i++)
 			{
 				this.num2.Translate(new Vector3(0f, 1f, 0f));
 				yield return new WaitForSeconds(0.05f);
@@ -73,7 +70,7 @@ public class GUIRound : MonoBehaviour
 		this.roundCount.gameObject.SetActive(true);
 		if (round == 1)
 		{
-			for (int l = 0; l < 8; l++)
+			for (int i = 0; i < 8; i++)
 			{
 				this.num1.Translate(new Vector3(0f, 1f, 0f));
 				yield return new WaitForSeconds(0.05f);
@@ -82,7 +79,7 @@ public class GUIRound : MonoBehaviour
 		}
 		else if (round == 2)
 		{
-			for (int m = 0; m < 7; m++)
+			for (int i = 0; i < 7; i++)
 			{
 				this.num2.Translate(new Vector3(0f, 1f, 0f));
 				yield return new WaitForSeconds(0.05f);
@@ -91,7 +88,7 @@ public class GUIRound : MonoBehaviour
 		}
 		else
 		{
-			for (int n = 0; n < 7; n++)
+			for (int i = 0; i < 7; i++)
 			{
 				this.num3.Translate(new Vector3(0f, 1f, 0f));
 				yield return new WaitForSeconds(0.05f);
@@ -145,8 +142,5 @@ public class GUIRound : MonoBehaviour
 				this.winRound3.texture = this.loseTex;
 			}
 		}
-	}
-	public void Main()
-	{
 	}
 }

@@ -16,13 +16,8 @@ public class GUISelectCaptain : MonoBehaviour
 	private AudioSource sound;
 	private TextData textData;
 	private bool warning;
-	private Vector2 scrollPosition;
-	private int warningId;
-	public GUISelectCaptain()
-	{
-		this.scrollPosition = Vector2.zero;
-		this.warningId = 2;
-	}
+	private Vector2 scrollPosition = Vector2.zero;
+	private int warningId = 2;
 	public void Start()
 	{
 		this.sysData = (SysData)GameObject.Find("_System").GetComponent(typeof(SysData));
@@ -47,13 +42,11 @@ public class GUISelectCaptain : MonoBehaviour
 				this.sysData.SaveGame(false);
 			}
 			this.sysData.SetStage(0);
-			((FadeInOut)this.sysData.GetComponent(typeof(FadeInOut))).FadeIn();
+			this.fade.FadeIn();
 		}
 	}
 	public void OnGUI()
 	{
-		float num = (float)Screen.width;
-		float num2 = (float)Screen.height;
 		if (this.sysData.IsFullVersion())
 		{
 			GUI.skin = this.skinFull;
@@ -62,8 +55,8 @@ public class GUISelectCaptain : MonoBehaviour
 		{
 			GUI.skin = this.skin;
 		}
-		GUI.Box(new Rect(0f, Screen.height * 0.02f, (float)Screen.width, Screen.height * 0.06f), this.textData.GetText("SelectCaptain"), "BoxPlate");
-		this.scrollPosition = GUI.BeginScrollView(new Rect(0f, Screen.height * 0.09f, (float)Screen.width, Screen.height * 0.56f), this.scrollPosition, new Rect(0f, 0f, Screen.height * 2.5f, Screen.height * 0.5f));
+		GUI.Box(new Rect(0f, Screen.height * 0.02f, Screen.width, Screen.height * 0.06f), this.textData.GetText("SelectCaptain"), "BoxPlate");
+		this.scrollPosition = GUI.BeginScrollView(new Rect(0f, Screen.height * 0.09f, Screen.width, Screen.height * 0.56f), this.scrollPosition, new Rect(0f, 0f, Screen.height * 2.5f, Screen.height * 0.5f));
 		if (GUI.Button(new Rect(Screen.height * 0.025f, 0f, Screen.height * 0.25f, Screen.height * 0.5f), string.Empty, "FullLandford") && !this.once)
 		{
 			this.sysData.SetCaptain(EnumCaptain.landford, true);
@@ -176,7 +169,7 @@ public class GUISelectCaptain : MonoBehaviour
 		}
 		if (this.warning)
 		{
-			GUI.ModalWindow(0, new Rect(Screen.width * 0.1f, Screen.height * 0.2f, Screen.width * 0.8f, Screen.height * 0.4f), new GUI.WindowFunction(this.WarningWindow), this.textData.GetText("Warning"));
+			GUI.ModalWindow(0, new Rect(Screen.width * 0.1f, Screen.height * 0.2f, Screen.width * 0.8f, Screen.height * 0.4f), this.WarningWindow, this.textData.GetText("Warning"));
 		}
 	}
 	public IEnumerator GameStart()
@@ -221,9 +214,7 @@ public class GUISelectCaptain : MonoBehaviour
 	public string GetCaptainName()
 	{
 		string str = this.sysData.captainPlayer.ToString();
-		string text = string.Empty;
-		text += str[0];
-		text = text.ToUpper();
+		string text = str[0].ToString().ToUpper();
 		str = str.Remove(0, 1);
 		return "Face" + text + str;
 	}
@@ -231,8 +222,8 @@ public class GUISelectCaptain : MonoBehaviour
 	{
 		if (this.sysData.IsSoundOn())
 		{
-			this.sound.audio.volume = 0.7f;
-			this.sound.audio.Play();
+			this.sound.volume = 0.7f;
+			this.sound.Play();
 		}
 	}
 	public void WarningWindow(int windowID)
@@ -246,8 +237,5 @@ public class GUISelectCaptain : MonoBehaviour
 		{
 			this.warning = false;
 		}
-	}
-	public void Main()
-	{
 	}
 }
