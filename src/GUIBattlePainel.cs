@@ -257,40 +257,38 @@ public class GUIBattlePainel : MonoBehaviour{
 		if(sysData.GetCrystalRed() < medkitCost)
 			print("Insuficient Red Crystal energy");
 		else{
-			int aux = 0;
-			List<UnitAI> allPainel = new List<UnitAI>();
-			UnitAI[] arrayU1 = GameObject.Find("PoolUnitPlayer").GetComponentsInChildren<UnitAI>();
-			foreach (UnitAI u in arrayU1){
+			int count = 0;
+			List<UnitAI> attackingUnits = new List<UnitAI>();
+			UnitAI[] playerUnits = GameObject.Find("PoolUnitPlayer").GetComponentsInChildren<UnitAI>();
+			foreach (UnitAI u in playerUnits){
 				if(u.GetUnitStatus() == EnumUnitStatus.attack)
-					allPainel.Add(u);
+					attackingUnits.Add(u);
 			}
-			UnitAI alfo = null;
-			foreach (UnitAI au in allPainel){
-				if (aux == 0 && au.resistence < au.maxResistence){
-					aux ++;
-					alfo = au;
+			UnitAI target = null;
+			foreach (UnitAI au in attackingUnits){
+				if (count == 0 && au.resistence < au.maxResistence){
+					count ++;
+					target = au;
 				}
 				
-				if (aux > 0 && au.GetResistenceLevel() < alfo.GetResistenceLevel() && au.resistence < au.maxResistence){
-					alfo = au;
+				if (count > 0 && au.GetResistenceLevel() < target.GetResistenceLevel() && au.resistence < au.maxResistence){
+					target = au;
 				}
 			}
 		
-			if(aux > 0 && alfo != null){
-				print (alfo.gameObject.name+" RESISTENCE: "+alfo.resistence.ToString());
-				StartCoroutine(alfo.NanokitUnit(medkitPower));
+			if(count > 0 && target != null){
+				print (target.gameObject.name+" RESISTENCE: "+target.resistence.ToString());
+				StartCoroutine(target.NanokitUnit(medkitPower));
 				sysData.SetCrystalRed(sysData.GetCrystalRed() - medkitCost);
-				print ("NANOKIT: "+alfo.gameObject.name+" RESISTENCE: "+alfo.resistence.ToString());
+				print ("NANOKIT: "+target.gameObject.name+" RESISTENCE: "+target.resistence.ToString());
 			}
 		}
 	}
 	
 	public IEnumerator ButtonEMP(bool isPlayer){
 		GameObject go;
-		Transform tpl;
-		Transform tpr;
-		tpl = GameObject.Find("TerminalParticleLeft").transform;
-		tpr = GameObject.Find("TerminalParticleRight").transform;
+		Transform tpl = GameObject.Find("TerminalParticleLeft").transform;
+		Transform tpr = GameObject.Find("TerminalParticleRight").transform;
 		
 		if(isPlayer){
 			if(sysData.GetCrystalBlue()<5){
@@ -337,79 +335,79 @@ public class GUIBattlePainel : MonoBehaviour{
 			print("Insuficient Green Crystal energy");
 		else{
 			UnitAI[] arrayU = GameObject.Find("PoolUnitPlayer").GetComponentsInChildren<UnitAI>();
-			UnitAI deu = null;
+			UnitAI defeated = null;
 			
 			foreach (UnitAI u in arrayU){
 				if(u.GetUnitStatus() == EnumUnitStatus.defeat){
-					deu = u;
+					defeated = u;
 					break;
 				}
 			}
 		
-			if(deu != null){
-				StartCoroutine(deu.RecoverUnit());
+			if(defeated != null){
+				StartCoroutine(defeated.RecoverUnit());
 				sysData.SetCrystalGreen(sysData.GetCrystalGreen() - 5);
-				print ("RECOVER: "+deu.gameObject.name);
+				print ("RECOVER: "+defeated.gameObject.name);
 			}
 		}
 	}
 	
 	public UnitAI SearchTarget(string button){
-		int auxt = 0;
+		int count = 0;
 		List<UnitAI> arrayU = new List<UnitAI>();
-		List<UnitAI> allPainelW = new List<UnitAI>();
+		List<UnitAI> candidates = new List<UnitAI>();
 		
 		foreach (UnitAI u in GameObject.Find("PoolUnitPlayer").GetComponentsInChildren<UnitAI>()){
 			if(u.GetUnitStatus() == EnumUnitStatus.attack){
-				auxt ++;
+				count ++;
 				arrayU.Add(u);
-				print("TC1 = "+auxt);
+				print("TC1 = "+count);
 		}}
 		
-		UnitAI shooter;
+		UnitAI target;
 		
 		if(arrayU.Count > 0){
-			shooter = null;
-			auxt = 0;
+			target = null;
+			count = 0;
 			if(button == "medkit"){
-				foreach (UnitAI shot in arrayU){
-					if (auxt == 0 && shot.resistence < shot.maxResistence){
-						shooter = shot;
-						auxt ++;
+				foreach (UnitAI unit in arrayU){
+					if (count == 0 && unit.resistence < unit.maxResistence){
+						target = unit;
+						count ++;
 					}
 					else
-					if (auxt > 0 && shot.resistence < shooter.resistence && shot.resistence < shot.maxResistence){
-						shooter = shot;
+					if (count > 0 && unit.resistence < target.resistence && unit.resistence < unit.maxResistence){
+						target = unit;
 					}
-				print("TC2 = "+auxt);
+				print("TC2 = "+count);
 				}
-				return auxt<=0?null:shooter;
+				return count<=0?null:target;
 			}
 			else if(button == "remedy"){
 				foreach (UnitAI r in arrayU.ToArray()){
 					if(r.GetUnitStatus() == EnumUnitStatus.attack){
-						auxt ++;
+						count ++;
 						arrayU.Add(r);
-						print("TC1 = "+auxt);
+						print("TC1 = "+count);
 				}}
 				foreach (UnitAI s in arrayU){
 					if(s.modAttack < 0 || s.modDefense < 0){
-						auxt ++;
-						allPainelW.Add(s);
+						count ++;
+						candidates.Add(s);
 				}}		
-				return allPainelW.Count<=0?null:allPainelW[Random.Range(0,allPainelW.Count)];
+				return candidates.Count<=0?null:candidates[Random.Range(0,candidates.Count)];
 			}else
 				return null;
 		}
 		else if(button == "recover"){
 			arrayU = new List<UnitAI>(GameObject.Find("PoolUnitPlayer").GetComponentsInChildren<UnitAI>());
-			auxt = 0;
+			count = 0;
 			foreach (UnitAI unit in arrayU){
 				if(unit.GetUnitStatus() == EnumUnitStatus.defeat){
-					auxt ++;
-					allPainelW.Add(unit);
+					count ++;
+					candidates.Add(unit);
 			}}
-			return auxt<=0?null:allPainelW[Random.Range(0,allPainelW.Count)];
+			return count<=0?null:candidates[Random.Range(0,candidates.Count)];
 		}
 		else
 			return null;
@@ -535,9 +533,9 @@ public class GUIBattlePainel : MonoBehaviour{
 			painelFaces[i] = enumPF;
 	}
 	
-	public void SetWinner(bool b1,  bool b2){
-		msgVictory = b1;
-		endRound = b2;
+	public void SetWinner(bool isVictory,  bool show){
+		msgVictory = isVictory;
+		endRound = show;
 	}
 	
 	public void SetUnitCostG(string s){
