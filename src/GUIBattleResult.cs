@@ -42,7 +42,7 @@ public class GUIBattleResult : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Raises the GU event.
+	/// Draws the screen.
 	/// </summary>
 	public virtual void OnGUI ()
 	{
@@ -88,7 +88,7 @@ public class GUIBattleResult : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Plaies the sound.
+	/// Plays the click sound.
 	/// </summary>
 	public virtual void PlaySound()
 	{

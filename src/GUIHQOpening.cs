@@ -46,7 +46,7 @@ public class GUIHQOpening : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Raises the GU event.
+	/// Draws the screen.
 	/// </summary>
 	public virtual void OnGUI ()
 	{
@@ -106,7 +106,7 @@ public class GUIHQOpening : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Plaies the sound.
+	/// Plays the click sound.
 	/// </summary>
 	public virtual void PlaySound()
 	{

@@ -10,7 +10,7 @@ public class GUIStartButton : MonoBehaviour
 	public GUISkin skin;
 	float xDelta;
 	FadeInOut fade;
-	bool howToPlay, isWeb, one, options, resume;
+	bool howToPlay, isWeb, once, options, resume;
 	SysData sysData;
 	TextData textData;
 	bool touchMe;
@@ -58,7 +58,7 @@ public class GUIStartButton : MonoBehaviour
 		sysData = instance.GetComponent(typeof(SysData)) as SysData;
 		touchMe  = false;
 		options = false;
-		one = false;
+		once = false;
 		warning = false;
 
 		fade = instance.GetComponent(typeof(FadeInOut)) as FadeInOut;
@@ -81,7 +81,7 @@ public class GUIStartButton : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Raises the GU event.
+	/// Draws the title screen and its windows.
 	/// </summary>
 	public virtual void OnGUI ()
 	{
@@ -110,9 +110,9 @@ public class GUIStartButton : MonoBehaviour
 					                                    Screen.width * .18f, 
 					                                    Screen.height * .075f ), 
 					                       textData.GetText("resume"), 
-					                       "BoxClose" ) && !one )
+					                       "BoxClose" ) && !once )
 					{	
-						one = true;
+						once = true;
 						sysData.SetIsSkirmish(false);
 						ResumeGame();
 
@@ -126,7 +126,7 @@ public class GUIStartButton : MonoBehaviour
 					                                       Screen.width * .18f, 
 					                                       Screen.height * .075f  ), 
 					                        textData.GetText("campaing"), 
-					                        "BoxClose") && !one )
+					                        "BoxClose") && !once )
 				{
 					if( resume )
 					{
@@ -134,7 +134,7 @@ public class GUIStartButton : MonoBehaviour
 					}
 					else
 					{
-						one = true;
+						once = true;
 						sysData.SetIsSkirmish(false);
 						StartCoroutine( sysData.LoadLevel("HQOpening") );
 						
@@ -148,9 +148,9 @@ public class GUIStartButton : MonoBehaviour
 					                                        Screen.width * .18f, 
 					                                        Screen.height * .075f ), 
 					                        textData.GetText("skirmish"), 
-					                        "BoxClose") && !one )
+					                        "BoxClose") && !once )
 				{
-					one = true;
+					once = true;
 					sysData.SetIsSkirmish(true);
 					StartCoroutine( sysData.LoadLevel("SelectCaptain") );
 					
@@ -163,7 +163,7 @@ public class GUIStartButton : MonoBehaviour
 					                                        Screen.width * .18f, 
 					                                        Screen.height * .075f ), 
 					                        textData.GetText("instructions"), 
-					                        "BoxClose" ) && !one )
+					                        "BoxClose" ) && !once )
 				{
 					howToPlay = true;
 					
@@ -176,7 +176,7 @@ public class GUIStartButton : MonoBehaviour
 					                                       Screen.height * .1f, 
 					                                       Screen.height * .1f ), 
 					                       	string.Empty, 
-					                        "ButtonOption" ) && !one )
+					                        "ButtonOption" ) && !once )
 				{
 					options = true;	
 					
@@ -227,13 +227,12 @@ public class GUIStartButton : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Howtoplays the window.
+	/// The instructions window.
 	/// </summary>
-	/// <param name="windowID">Window I.</param>
+	/// <param name="windowID">The window's id.</param>
 	public virtual void HowToPlayWindow(int windowID)
 	{
 		string[] HowToPlayArray = { "OBJECTIVE","ENERGY", "ARMORED" , "SUPPORT" ,"ARTILLERY" ,"SUPPLY" ,"CAPTAIN" };
-		string description = null;
 		
 		howToId = GUI.SelectionGrid(new Rect( Screen.width * .02f, 
 		                                      Screen.height * .100f,
@@ -244,7 +243,7 @@ public class GUIStartButton : MonoBehaviour
 		                            1,
 		                            "BoxClose");
 
-		description = textData.GetText(HowToPlayArray[howToId]) ;
+		string description = textData.GetText(HowToPlayArray[howToId]) ;
 		
 		GUI.Label(new Rect(Screen.width * .25f,
 		                   Screen.height * .100f,
@@ -263,13 +262,12 @@ public class GUIStartButton : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Optionss the window.
+	/// The options window.
 	/// </summary>
-	/// <param name="windowID">Window I.</param>
+	/// <param name="windowID">The window's id.</param>
 	public virtual void OptionsWindow(int windowID)
 	{
-		string language = null;
-		language = sysData.GetLanguage().ToString();
+		string language = sysData.GetLanguage().ToString();
 		
 		soundOn = GUI.Toggle (new Rect (	Screen.width * .05f, 
 		                                    Screen.height * .100f, 
@@ -346,19 +344,19 @@ public class GUIStartButton : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Warnings the window.
+	/// The alert before a new campaign replaces the saved one.
 	/// </summary>
-	/// <param name="windowID">Window I.</param>
+	/// <param name="windowID">The window's id.</param>
 	public virtual void WarningWindow(int windowID)
 	{
 		GUI.Box(new Rect( Screen.width * .05f, Screen.height * .100f, Screen.width * .7f, Screen.height * .100f), textData.GetText("resumeWarning"), "BoxUnitSlot" );
 		
-		if( GUI.Button(new Rect( Screen.width * .225f, Screen.height * .25f, Screen.width * .16f, Screen.height * .075f), textData.GetText("confirm"), "BoxClose") && !one)
+		if( GUI.Button(new Rect( Screen.width * .225f, Screen.height * .25f, Screen.width * .16f, Screen.height * .075f), textData.GetText("confirm"), "BoxClose") && !once)
 		{
 			///  << Sound On >>  ///
 			PlaySound();
 			
-			one = true;
+			once = true;
 			sysData.SetIsSkirmish(false);
 			StartCoroutine( sysData.LoadLevel("HQOpening") );
 		}
@@ -399,7 +397,7 @@ public class GUIStartButton : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Plaies the sound.
+	/// Plays the click sound.
 	/// </summary>
 	public virtual void PlaySound()
 	{

@@ -22,13 +22,9 @@ public class GUITest : MonoBehaviour
 	
 	public virtual string GetCaptainName()
 	{
-		string name = null;
-		string first = null;
-		name = "landford";
+		string name = "landford";
 		
-		first = string.Empty;
-		first = first + name[0];
-		first = first.ToUpper();
+		string first = name[0].ToString().ToUpper();
 		
 		name = name.Remove(0,1);
 		name = "Face" + first + name;

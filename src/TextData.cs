@@ -4,9 +4,7 @@ using UnityEngine;
 public class TextData : UnityEngine.MonoBehaviour {
     public virtual string GetText(string s) {
         string result = null;
-        SysData data = null;
-
-        if(data == null) data=((SysData)GameObject.Find("_System").GetComponent(typeof(SysData)));
+        SysData data = (SysData)GameObject.Find("_System").GetComponent(typeof(SysData));
         ////////////////
         ////////////ENGLISH
         ////////////
