@@ -23,103 +23,87 @@ public class UnitHealthBar : UnityEngine.MonoBehaviour
     {
         if (health == 0)
         {
-            int i = 0;
-            UnityEngine.Component[] renderers = allRenderers;
-            int count = renderers.Length;
-            while (i < count)
+            foreach (UnityEngine.Renderer renderer in allRenderers)
             {
-                ((UnityEngine.Renderer) renderers[i]).enabled = false;
-                i++;
+                renderer.enabled = false;
             }
         }
         else
         {
-            int i = 0;
-            UnityEngine.Component[] renderers = allRenderers;
-            int count = renderers.Length;
-            while (i < count)
+            foreach (UnityEngine.Renderer renderer in allRenderers)
             {
-                if (renderers[i].gameObject.name == "ModelBar" || renderers[i].gameObject.name == "Black")
+                if (renderer.gameObject.name == "ModelBar" || renderer.gameObject.name == "Black")
                 {
-                    ((UnityEngine.Renderer) renderers[i]).enabled = true;
+                    renderer.enabled = true;
                 }
 
-                if (renderers[i].gameObject.name == "ATK Box")
+                if (renderer.gameObject.name == "ATK Box")
                 {
                     if (modATK > 0)
                     {
-                        ((UnityEngine.Renderer) renderers[i]).enabled = true;
-                        ((UnityEngine.Renderer) renderers[i]).material.mainTexture = modAtkb;
+                        renderer.enabled = true;
+                        renderer.material.mainTexture = modAtkb;
                     }
                     else
                     {
                         if (modATK < 0)
                         {
-                            ((UnityEngine.Renderer) renderers[i]).enabled = true;
-                            ((UnityEngine.Renderer) renderers[i]).material.mainTexture = modAtkd;
+                            renderer.enabled = true;
+                            renderer.material.mainTexture = modAtkd;
                         }
                         else
                         {
-                            ((UnityEngine.Renderer) renderers[i]).enabled = false;
+                            renderer.enabled = false;
                         }
                     }
                 }
 
-                if (renderers[i].gameObject.name == "DEF Box")
+                if (renderer.gameObject.name == "DEF Box")
                 {
                     if (modDEF > 0)
                     {
-                        ((UnityEngine.Renderer) renderers[i]).enabled = true;
-                        ((UnityEngine.Renderer) renderers[i]).material.mainTexture = modDefb;
+                        renderer.enabled = true;
+                        renderer.material.mainTexture = modDefb;
                     }
                     else
                     {
                         if (modDEF < 0)
                         {
-                            ((UnityEngine.Renderer) renderers[i]).enabled = true;
-                            ((UnityEngine.Renderer) renderers[i]).material.mainTexture = modDefd;
+                            renderer.enabled = true;
+                            renderer.material.mainTexture = modDefd;
                         }
                         else
                         {
-                            ((UnityEngine.Renderer) renderers[i]).enabled = false;
+                            renderer.enabled = false;
                         }
                     }
                 }
-
-                i++;
             }
 
-            string nameObj = null;
-            int j = 0;
-            UnityEngine.Component[] barRenderers = allRenderers;
-            int barCount = barRenderers.Length;
-            while (j < barCount)
+            foreach (UnityEngine.Renderer renderer in allRenderers)
             {
-                nameObj = barRenderers[j].gameObject.name;
-                if (nameObj == "ModelBar")
+                if (renderer.gameObject.name == "ModelBar")
                 {
-                    if (!(health <= 0))
+                    if (health > 0)
                     {
-                        ((UnityEngine.Renderer) barRenderers[j]).material.SetColor("_TintColor", new UnityEngine.Color(1, 0, 0, 1));
+                        renderer.material.SetColor("_TintColor", new UnityEngine.Color(1, 0, 0, 1));
                     }
 
-                    if (!(health <= 0.25f))
+                    if (health > 0.25f)
                     {
-                        ((UnityEngine.Renderer) barRenderers[j]).material.SetColor("_TintColor", new UnityEngine.Color(1, 0.92f, 0.016f, 1));
+                        renderer.material.SetColor("_TintColor", new UnityEngine.Color(1, 0.92f, 0.016f, 1));
                     }
 
-                    if (!(health <= 0.5f))
+                    if (health > 0.5f)
                     {
-                        ((UnityEngine.Renderer) barRenderers[j]).material.SetColor("_TintColor", new UnityEngine.Color(1, 0.92f, 0.016f, 1));
+                        renderer.material.SetColor("_TintColor", new UnityEngine.Color(1, 0.92f, 0.016f, 1));
                     }
 
                     if (health == 1)
                     {
-                        ((UnityEngine.Renderer) barRenderers[j]).material.SetColor("_TintColor", new UnityEngine.Color(0, 1, 0, 1));
+                        renderer.material.SetColor("_TintColor", new UnityEngine.Color(0, 1, 0, 1));
                     }
                 }
-
-                j++;
             }
 
             healthLevel = health;
