@@ -285,9 +285,7 @@ public class SceneData : MonoBehaviour {
 	}
 
 	public virtual int ActiveUnit(int battleLine, int unitCode, bool isPlayer) {
-		int basePos=0;
-		
-		basePos=GetUnitPoolCode(battleLine,unitCode,isPlayer);
+		int basePos=GetUnitPoolCode(battleLine,unitCode,isPlayer);
 
 		if (isPlayer) {
 			StartCoroutine(unitsPlayer[basePos].ActiveUnit());
